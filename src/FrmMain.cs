@@ -246,20 +246,13 @@ namespace ZenveLia
                 ShowUploadDialog();
             }
 
-            string SmsIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sms.ini");
+            string[]? senders = SmsSetting.LoadIni();
 
           
 
-            if (File.Exists(SmsIni))
+            if (senders != null)
             {
                 
-              // sms.ini must have at least four lines. The fourth holds the key and the third a
-              // comma-separated sender list, e.g. "100,200" yields two choices with "100" as the
-              // default.
-              string[] data =  File.ReadAllLines(SmsIni);
-                SmsSetting._Apikey=data[3];
-                string[] senders = data[2].Split(',');
-                SmsSetting._Sender = senders[0]; 
                 foreach (var item in senders)
                 {
                     LstNumbers.Items.Add(item);
@@ -475,7 +468,7 @@ namespace ZenveLia
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
             AutoUpdater.AppTitle = "نرم افزار ارسال پیامک آوا نگارش  " +  version.ToString();
             this.Text = AutoUpdater.AppTitle;
-             AutoUpdater.Start("https://download.smsvendor.example/sms-new/zenvelia.xml");
+             AutoUpdater.Start(Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://download.smsvendor.example/sms-new/zenvelia.xml");
         }
 
         /// <summary>
@@ -548,7 +541,7 @@ namespace ZenveLia
 
         /// <summary>
         /// Saves the current message and link as a template under a title the user confirms with
-        /// Yes. When cart.txt exists, the title is prefilled with CartTitle; an entry with the same
+        /// OK. When cart.txt exists, the title is prefilled with CartTitle; an entry with the same
         /// title is overwritten, otherwise a new one is appended.
         /// </summary>
         private void BtnSaveCart_Click(object sender, EventArgs e)
@@ -558,7 +551,7 @@ namespace ZenveLia
                 InputBox inBox = new InputBox();
                 string Title = CartTitle; ;
 
-                if (global::ZenveLia.InputBox.Show("عنوان کارت ویزیت", "عنوانی که میخواهیم برای این کارت ویزیت ثبت کنید را وارد کنید", ref Title) == DialogResult.Yes)
+                if (global::ZenveLia.InputBox.Show("عنوان کارت ویزیت", "عنوانی که میخواهیم برای این کارت ویزیت ثبت کنید را وارد کنید", ref Title) == DialogResult.OK)
                 {
                     string text = File.ReadAllText("cart.txt");
 
@@ -638,7 +631,7 @@ namespace ZenveLia
                 InputBox inBox = new InputBox();
                 string Title = "";
 
-                if (global::ZenveLia.InputBox.Show("عنوان کارت ویزیت", "عنوانی که میخواهیم برای این کارت ویزیت ثبت کنید را وارد کنید", ref Title) == DialogResult.Yes)
+                if (global::ZenveLia.InputBox.Show("عنوان کارت ویزیت", "عنوانی که میخواهیم برای این کارت ویزیت ثبت کنید را وارد کنید", ref Title) == DialogResult.OK)
                 {
                     var objCart = new List<Cart>();
                     Cart item = new Cart();
@@ -781,9 +774,9 @@ namespace ZenveLia
                 // CreateDirectory does nothing when the folder already exists, so repeated
                 // captures share one folder.
                 Directory.CreateDirectory(@"c:\output\");
-                bmp.Save(@"c:\output\" + filename, System.Drawing.Imaging.ImageFormat.Png);
+                bmp.Save(Path.Combine(@"c:\output\", filename), System.Drawing.Imaging.ImageFormat.Png);
                 this.WindowState = FormWindowState.Normal;
-                FileName = @"c:\output\" + filename;
+                FileName = Path.Combine(@"c:\output\", filename);
                 ShowUploadDialog();
             }
             else
@@ -901,7 +894,7 @@ namespace ZenveLia
                 try
                 {
                     // Make a request to a reliable external site
-                    HttpResponseMessage response = await client.GetAsync("https://t.me");
+                    HttpResponseMessage response = await client.GetAsync(Environment.GetEnvironmentVariable("TELEGRAM_CHECK_URL") ?? "https://t.me");
 
                     // Check if the response is successful
                     if (response.IsSuccessStatusCode)

@@ -10,7 +10,6 @@ using System.Xml;
 using Newtonsoft.Json;
 using Newtonsoft;
 using System.IO;
-using static ZenveLia.FrmMessageCount;
 
 namespace ZenveLia
 {
@@ -49,7 +48,8 @@ namespace ZenveLia
 
 		private void FrmSendTarazeMoenCustomer_Load(object sender, EventArgs e)
 		{
-
+			// Started on its own, FrmMain never runs, so the key and sender are read here.
+			SmsSetting.LoadIni();
 		}
 		private void BtnSend_Click(object sender, EventArgs e)
 		{
@@ -58,6 +58,7 @@ namespace ZenveLia
 				MessageBox.Show("هیچ موردی انتخاب نشده" , "خطا" , MessageBoxButtons.RetryCancel);
 				return;
 			}
+			int sent = 0;
 			for (int i = 0; i < ListView1.Items.Count; i++)
 			{
                 if (ListView1.Items[i].Checked)
@@ -75,9 +76,19 @@ namespace ZenveLia
 						// When the text contains no newline, Split returns a one-item list.
 						send.Recipient=mobile.Split('\n').ToList();
 						send.Message = message;
+						Sms.SmsResponse response = new Sms().SendSms(send);
+						if (response.Status)
+						{
+							sent++;
+						}
+						else
+						{
+							MessageBox.Show(customerName + ": " + response.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
 					}
 				}
             }
+			MessageBox.Show($"{sent} پیام با موفقیت ارسال شد", "ارسال", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
         private void FrmSendTarazeMoenCustomer_Shown(object sender, EventArgs e)

@@ -156,7 +156,6 @@ namespace ZenveLia
             // 
             TxtSearch.Location = new Point(18, 44);
             TxtSearch.Name = "TxtSearch";
-            TxtSearch.PlaceholderText = "عبارت جستجو";
             TxtSearch.RightToLeft = RightToLeft.Yes;
             TxtSearch.Size = new Size(364, 27);
             TxtSearch.TabIndex = 19;

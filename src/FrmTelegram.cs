@@ -13,7 +13,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using TL;
 using AutoUpdaterDotNET;
-using System.Diagnostics.Metrics;
 
 namespace ZenveLia
 {
@@ -47,6 +46,11 @@ namespace ZenveLia
         private List<string> Recipient = new List<string>();
         public List<string> TelegramPhoneNumbers { get; set; }
         public List<string> WithoutTelegramPhoneNumbers { get; set; }
+        /// <summary>
+        /// Telegram users found by CheckTelegramRegistration, keyed by the number listed in
+        /// TelegramPhoneNumbers, so that BtnSend_Click can reach them.
+        /// </summary>
+        private Dictionary<string, User> TelegramUsers = new();
 
         public FrmTelegram(string message, List<string> recipient)
         {
@@ -138,6 +142,89 @@ namespace ZenveLia
             else
             {
                 return "+98" + number;
+            }
+        }
+
+        /// <summary>
+        /// Imports the recipients as phone contacts. Numbers that come back as Telegram users go
+        /// to TelegramPhoneNumbers in +98 form, the others, as FrmMain gave them, to
+        /// WithoutTelegramPhoneNumbers; the Telegram numbers are then listed.
+        /// </summary>
+        private async Task CheckTelegramRegistration()
+        {
+            try
+            {
+                var contacts = Recipient.Select((number, i) => new InputPhoneContact { client_id = i, phone = FormatMobileNumber(number), first_name = number, last_name = "" }).ToArray();
+                var imported = await _client.Contacts_ImportContacts(contacts);
+                TelegramPhoneNumbers = new List<string>();
+                WithoutTelegramPhoneNumbers = new List<string>();
+                TelegramUsers.Clear();
+                for (int i = 0; i < contacts.Length; i++)
+                {
+                    var found = imported.imported.FirstOrDefault(c => c.client_id == i);
+                    if (found != null && imported.users.TryGetValue(found.user_id, out User user))
+                    {
+                        TelegramPhoneNumbers.Add(contacts[i].phone);
+                        TelegramUsers[contacts[i].phone] = user;
+                    }
+                    else
+                    {
+                        WithoutTelegramPhoneNumbers.Add(Recipient[i]);
+                    }
+                }
+                LoadMobileNumbers();
+            }
+            catch (Exception ex)
+            {
+                File.AppendAllText("telegram.log", ex.Message);
+                MessageBox.Show("خطا در ارتباط با تلگرام");
+            }
+        }
+
+        /// <summary>
+        /// Sends the message to every checked item: a number found by CheckTelegramRegistration, an
+        /// "ID:title" item of the groups or contacts list, or a chat.
+        /// </summary>
+        private async void BtnSend_Click(object sender, EventArgs e)
+        {
+            if (_client?.User == null)
+            {
+                MessageBox.Show("You must login first.");
+                return;
+            }
+            int sent = 0;
+            try
+            {
+                foreach (object item in listBox.CheckedItems.Cast<object>().ToList())
+                {
+                    InputPeer? peer = null;
+                    if (item is ChatBase chat)
+                    {
+                        peer = chat;
+                    }
+                    else if (TelegramUsers.TryGetValue(item.ToString(), out User user))
+                    {
+                        peer = user;
+                    }
+                    else if (long.TryParse(item.ToString().Split(':')[0], out long id))
+                    {
+                        if (AllMessagesChats != null && AllMessagesChats.chats.TryGetValue(id, out ChatBase group))
+                            peer = group;
+                        else if (_contacts.users != null && _contacts.users.TryGetValue(id, out User contact))
+                            peer = contact;
+                    }
+                    if (peer != null)
+                    {
+                        await _client.SendMessageAsync(peer, TxtMessage.Text);
+                        sent++;
+                    }
+                }
+                MessageBox.Show($"{sent} پیام در تلگرام ارسال شد", "ارسال");
+            }
+            catch (Exception ex)
+            {
+                File.AppendAllText("telegram.log", ex.Message);
+                MessageBox.Show($"{sent} پیام ارسال شد؛ خطا در ارتباط با تلگرام");
             }
         }
 

@@ -42,21 +42,21 @@ namespace ZenveLia
 
         private async void FrmUploadFile_LoadAsync(object sender, EventArgs e)
         {
-            if (File.Exists(Environment.CurrentDirectory + "\\cloud.ini"))
+            if (File.Exists(Path.Combine(Environment.CurrentDirectory, "cloud.ini")))
             {
-                string[] lines = File.ReadAllLines(Environment.CurrentDirectory + "\\cloud.ini");
+                string[] lines = File.ReadAllLines(Path.Combine(Environment.CurrentDirectory, "cloud.ini"));
                 if (string.IsNullOrEmpty(_FileName))
                 {
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        // The pattern is tested against the full path returned by the dialog,
-                        // which includes the folder part.
-                        if (IsEnglishFileName(openFileDialog1.FileName))
+                        // The pattern is tested against the file name alone, without the folder.
+                        if (!IsEnglishFileName(Path.GetFileName(openFileDialog1.FileName)))
                         {
                             MessageBox.Show("نام فایل نمیتواند شامل حروف فارسی باشد");
                             ShareLink = null;
                             DialogResult = DialogResult.OK;
                             Close();
+                            return;
                         }
                         _FileName = openFileDialog1.FileName;
                     }
@@ -71,7 +71,7 @@ namespace ZenveLia
                 {
                     // The first line of cloud.ini is passed as the user name and the second as the
                     // password; a file with fewer than two lines makes this indexing throw.
-                    var uploader = new ZenveliaUploader("https://cloud.storage-host.example", lines[0], lines[1]);
+                    var uploader = new ZenveliaUploader(Environment.GetEnvironmentVariable("CLOUD_URL") ?? "https://cloud.storage-host.example", lines[0], lines[1]);
                     await uploader.EnsureFolderExistsAsync("shared");
                     ShareLink = await uploader.UploadFileAsync(_FileName, "shared");
                     DialogResult = DialogResult.OK;
