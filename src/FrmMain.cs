@@ -462,6 +462,8 @@ namespace ZenveLia
             {
                 Enabled = false;
                 MessageBox.Show("اعتبار لازم جهت استفاده از نرم افزار را ندارید","اعتبار");
+                // Under Mono a disabled form ignores Close.
+                Enabled = true;
                 Close();
             }
 
