@@ -9,6 +9,7 @@ using System;
 using System.Diagnostics;
 using System.Net;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -22,9 +23,13 @@ namespace AutoUpdaterDotNET
         /// </summary>
         public static string AppTitle;
 
+        /// <summary>
+        /// The installed version is the entry assembly's, or the caller's where a host runs it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Start(string url)
         {
-            Version installed = Assembly.GetEntryAssembly()?.GetName().Version;
+            Version installed = (Assembly.GetEntryAssembly() ?? Assembly.GetCallingAssembly()).GetName().Version;
             new Thread(() =>
             {
                 try
@@ -36,7 +41,7 @@ namespace AutoUpdaterDotNET
                     }
                     Version version = new Version(doc.SelectSingleNode("//item/version").InnerText.Trim());
                     string download = doc.SelectSingleNode("//item/url").InnerText.Trim();
-                    if (installed != null && version > installed &&
+                    if (version > installed &&
                         MessageBox.Show($"Version {version} is available; you have {installed}. Download it now?", AppTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         Process.Start(download);

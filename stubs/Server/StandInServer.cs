@@ -126,6 +126,7 @@ namespace StandInServer
         private static void Reply(HttpListenerResponse response, int status, string body, string type = "application/json")
         {
             response.StatusCode = status;
+            response.KeepAlive = false;
             response.ContentType = type + "; charset=utf-8";
             byte[] bytes = Encoding.UTF8.GetBytes(body);
             response.ContentLength64 = bytes.Length;
@@ -336,6 +337,7 @@ namespace StandInServer
             }
             byte[] bytes = File.ReadAllBytes(file);
             response.StatusCode = 200;
+            response.KeepAlive = false;
             response.ContentType = "application/octet-stream";
             response.ContentLength64 = bytes.Length;
             response.OutputStream.Write(bytes, 0, bytes.Length);

@@ -1,6 +1,7 @@
 // Test harness: the stand-in server and working directory shared by all tests, and a UI thread
 // whose timer answers the message boxes and hands every other dialog to the test.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -73,23 +74,43 @@ namespace ZenveLia.Tests
     internal static class Ui
     {
         /// <summary>
-        /// Runs body on a new UI thread. Every 50 ms a timer looks at the newest visible form not yet
+        /// One UI thread for the whole run: Mono posts every await continuation of Windows Forms
+        /// code to the first thread that used its synchronization context.
+        /// </summary>
+        private static readonly BlockingCollection<Action> Work = StartUiThread();
+
+        private static BlockingCollection<Action> StartUiThread()
+        {
+            var work = new BlockingCollection<Action>();
+            var thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                    action();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
+        /// <summary>
+        /// Runs body on the UI thread. Every 50 ms a timer looks at the newest visible form not yet
         /// seen: a message box has its text recorded and is answered with answer(text) (Yes by
-        /// default); any other form of this thread goes once to onForm. Returns the message texts in order; an
-        /// exception in body or onForm fails the test.
+        /// default); any other modal form of this thread goes once to onForm. Returns the message
+        /// texts in order; an exception in body or onForm fails the test.
         /// </summary>
         public static List<string> Run(Action body, Action<Form> onForm = null, Func<string, DialogResult> answer = null)
         {
             var messages = new List<string>();
             var answered = new HashSet<Form>();
             ExceptionDispatchInfo error = null;
+            var finished = new ManualResetEventSlim();
             void Fail(Exception ex)
             {
-                error ??= ExceptionDispatchInfo.Capture(ex);
+                error ??= ExceptionDispatchInfo.Capture(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex);
                 foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Reverse().ToList())
                     open.Close();
             }
-            var thread = new Thread(() =>
+            Work.Add(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
@@ -110,7 +131,7 @@ namespace ZenveLia.Tests
                             else
                                 form.DialogResult = result;
                         }
-                        else if (!form.InvokeRequired)
+                        else if (form.Modal && !form.InvokeRequired)
                         {
                             answered.Add(form);
                             // Run after this tick returns: the timer does not tick while its own
@@ -134,15 +155,15 @@ namespace ZenveLia.Tests
                 }
                 catch (Exception ex)
                 {
-                    error ??= ExceptionDispatchInfo.Capture(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex);
+                    Fail(ex);
                 }
                 timer.Stop();
+                timer.Dispose();
                 foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                     open.Dispose();
+                finished.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(120_000), "the UI thread did not finish");
+            Assert.True(finished.Wait(120_000), "the UI thread did not finish");
             error?.Throw();
             return messages;
         }
