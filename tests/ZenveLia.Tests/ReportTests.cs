@@ -10,7 +10,7 @@ namespace ZenveLia.Tests
     public class ReportTests
     {
         private static string[] Row(DataGridView grid, int row) =>
-            grid.Rows[row].Cells.Cast<DataGridViewCell>().Take(grid.ColumnCount - (grid.Columns[grid.ColumnCount - 1] is DataGridViewButtonColumn ? 1 : 0)).Select(c => c.Value?.ToString()).ToArray();
+            grid.Rows[row].Cells.Cast<DataGridViewCell>().Where(c => !(c is DataGridViewButtonCell)).Select(c => c.Value?.ToString()).ToArray();
 
         [Fact]
         public void Sent_report_lists_messages_and_opens_their_delivery_with_search()
