@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -138,15 +139,23 @@ namespace ZenveLia.Tests
         }
 
         [Fact]
-        public void Sms_reports_a_refused_key_and_the_providers_rejection()
+        public void Sms_reports_a_refused_key_the_providers_rejection_and_a_reply_without_data()
         {
             Stand.Reset();
-            SmsSetting._Apikey = "wrong-key";
-            var refused = new Sms().SendSms(new Sms.Send { Message = "hi", Recipient = { "09120000001" } });
-            SmsSetting._Apikey = Stand.Key;
-            var rejected = new Sms().SendSms(new Sms.Send { Message = "hi 😊", Recipient = { "09120000001" } });
+            Sms.SmsResponse refused = null, rejected = null;
+            List<Sms.Item> books = new List<Sms.Item>();
+            var messages = Ui.Run(() =>
+            {
+                SmsSetting._Apikey = "wrong-key";
+                refused = new Sms().SendSms(new Sms.Send { Message = "hi", Recipient = { "09120000001" } });
+                books = new Sms().GetPhoneBooks();
+                SmsSetting._Apikey = Stand.Key;
+                rejected = new Sms().SendSms(new Sms.Send { Message = "hi 😊", Recipient = { "09120000001" } });
+            });
             Assert.False(refused.Status);
             Assert.Equal("در ارسال پیام خطایی رخ داده است", refused.Message);
+            Assert.Null(books);
+            Assert.Equal(new[] { "خطا در دریافت گروه های دفترچه  تلفن" }, messages);
             Assert.False(rejected.Status);
             Assert.Equal("امکان ارسال این متن مقدور نیست ممکن است به خاطر استفاده از کلمات خاص ویا استفاده از ایموجی باشد", rejected.Message);
             Assert.Empty(Stand.Server.Messages);
