@@ -123,12 +123,14 @@ namespace StandInServer
             }
         }
 
-        private static void Reply(HttpListenerResponse response, int status, string body, string type = "application/json")
+        private static void Reply(HttpListenerResponse response, int status, string body, string type = "application/json") =>
+            Reply(response, status, Encoding.UTF8.GetBytes(body), type + "; charset=utf-8");
+
+        private static void Reply(HttpListenerResponse response, int status, byte[] bytes, string type)
         {
             response.StatusCode = status;
             response.KeepAlive = false;
-            response.ContentType = type + "; charset=utf-8";
-            byte[] bytes = Encoding.UTF8.GetBytes(body);
+            response.ContentType = type;
             response.ContentLength64 = bytes.Length;
             response.OutputStream.Write(bytes, 0, bytes.Length);
             response.Close();
@@ -311,13 +313,11 @@ namespace StandInServer
                 }
                 string token = Guid.NewGuid().ToString("N").Substring(0, 15);
                 _shares[token] = sharePath.TrimStart('/');
-                Reply(response, 200, $"<?xml version=\"1.0\"?><ocs><meta><status>ok</status><statuscode>200</statuscode><message>OK</message></meta><data><id>{_shares.Count}</id><share_type>3</share_type><path>{SecurityElementEscape(sharePath)}</path><token>{token}</token><url>{Url}/s/{token}</url></data></ocs>", "text/xml");
+                Reply(response, 200, $"<?xml version=\"1.0\"?><ocs><meta><status>ok</status><statuscode>200</statuscode><message>OK</message></meta><data><id>{_shares.Count}</id><share_type>3</share_type><path>{System.Security.SecurityElement.Escape(sharePath)}</path><token>{token}</token><url>{Url}/s/{token}</url></data></ocs>", "text/xml");
                 return;
             }
             Reply(response, 405, "", "text/plain");
         }
-
-        private static string SecurityElementEscape(string text) => System.Security.SecurityElement.Escape(text);
 
         /// <summary>
         /// Public download of a shared file: /s/{token}/download/{name}.
@@ -335,13 +335,7 @@ namespace StandInServer
                 Reply(response, 404, "", "text/plain");
                 return;
             }
-            byte[] bytes = File.ReadAllBytes(file);
-            response.StatusCode = 200;
-            response.KeepAlive = false;
-            response.ContentType = "application/octet-stream";
-            response.ContentLength64 = bytes.Length;
-            response.OutputStream.Write(bytes, 0, bytes.Length);
-            response.Close();
+            Reply(response, 200, File.ReadAllBytes(file), "application/octet-stream");
         }
 
         /// <summary>
