@@ -222,6 +222,7 @@ namespace ZenveLia
             BtnAddToBookList.Text = "ذخیره در دفترچه تلفن";
             BtnAddToBookList.UseVisualStyleBackColor = true;
             BtnAddToBookList.Click += BtnAddToBookList_Click;
+            BtnAddToBookList.MouseHover += BtnAddToBookList_MouseHover;
             // 
             // BtnUploadFile
             // 
@@ -356,6 +357,7 @@ namespace ZenveLia
             BtnBookList.Text = " از دفترچه تلفن";
             BtnBookList.UseVisualStyleBackColor = true;
             BtnBookList.Click += BtnBookList_Click;
+            BtnBookList.MouseHover += BtnBookList_MouseHover;
             // 
             // LblCount
             // 

@@ -485,6 +485,8 @@ namespace ZenveLia
                 if (frmbooklist.ShowDialog() == DialogResult.OK)
                 {
 
+                    if (TxtContacts.TextLength > 0 && !TxtContacts.Text.EndsWith("\n"))
+                        TxtContacts.AppendText(Environment.NewLine);
                     foreach (string item in frmbooklist.BookListNumbers)
                     {
                         if (!TxtContacts.Text.Contains(item))

@@ -180,7 +180,7 @@ namespace StandInServer
                     Text = text,
                     Sender = (string)body["sender"],
                     Recipients = recipients,
-                    Time = body["time"] != null && body["time"].Type != JTokenType.Null ? (DateTime)body["time"] : DateTime.Now,
+                    Time = body["time"] != null && body["time"].Type != JTokenType.Null ? ((DateTime)body["time"]).ToLocalTime() : DateTime.Now,
                     Cost = cost,
                 };
                 Messages.Add(message);

@@ -25,14 +25,15 @@ namespace ZenveLia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.ShowMain();
-                Ui.Find<TextBox>(main, "TxtContacts").Text = "09120000002\r\n";
+                Ui.Find<TextBox>(main, "TxtContacts").Text = "09120000001\r\n09120000002";
                 Ui.Click(main, "BtnBookList");
                 contacts = Ui.Find<TextBox>(main, "TxtContacts").Text;
                 toRow = Ui.Find<TextBox>(main, "TxtToRow").Text;
                 main.Close();
             }, form => Pick(form, "customers"));
-            Assert.Equal("09120000002\r\n09120000003" + System.Environment.NewLine, contacts);
-            Assert.Equal("3", toRow);
+            var newLine = System.Environment.NewLine;
+            Assert.Equal("09120000001\r\n09120000002" + newLine + "09120000003" + newLine, contacts);
+            Assert.Equal("4", toRow);
         }
 
         [Fact]

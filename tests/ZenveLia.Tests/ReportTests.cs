@@ -65,9 +65,9 @@ namespace ZenveLia.Tests
                 {
                     list.Show();
                     var grid = Ui.Find<DataGridView>(list, "dataGridView1");
-                    labels = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[3].Value.ToString()).ToArray();
+                    labels = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value.ToString()).ToArray();
                     Ui.Click(list, "BtnPrevius");
-                    nextPageRows = grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                    nextPageRows = grid.RowCount;
                     Assert.Equal("2", Ui.Find<Label>(list, "LblPage").Text);
                 }
                 main.Close();
