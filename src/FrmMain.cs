@@ -43,8 +43,8 @@ namespace ZenveLia
         /// </summary>
         private ToolTip myToolTip;
         /// <summary>
-        /// Size of TxtMessage captured at load, used as the baseline that FrmMain_Resize measures
-        /// later size changes against.
+        /// Size of TxtMessage captured at load; FrmMain_Resize measures each size change against
+        /// the width and then records the new one.
         /// </summary>
         public int TxtMessageWidth, TxtMessageHeight;
         [DllImport("user32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
@@ -141,9 +141,8 @@ namespace ZenveLia
                 catch (Exception ex)
                 {
 
-                    // Any failure while parsing or applying the file empties cart.txt, so the next
-                    // load starts from a blank file instead of failing again.
-                    File.WriteAllText("cart.txt", "");
+                    // A failure while parsing or applying the file is shown, and cart.txt is kept.
+                    MessageBox.Show(ex.Message);
                 }
             }
             return objCart;
@@ -323,12 +322,12 @@ namespace ZenveLia
         /// <summary>
         /// Sends one request per number in the selected range, each scheduled 30 seconds ahead. It
         /// is started on a separate thread by BtnSendOneByOne_Click, so the loop's per-number waits
-        /// do not stall the click handler.
+        /// do not stall the click handler; the controls are read and written on the UI thread.
         /// </summary>
         public void SendSmsOneByOne(List<string> tonumbers, string message)
         {
-            int fromrow = int.Parse(TxtFromRow.Text) - 1;
-            int toneum = int.Parse(TxtToRow.Text);
+            int fromrow = int.Parse((string)Invoke(new Func<string>(() => TxtFromRow.Text))) - 1;
+            int toneum = int.Parse((string)Invoke(new Func<string>(() => TxtToRow.Text)));
             tonumbers = tonumbers.Select(s => s.Replace("\n", string.Empty).Replace("\r", string.Empty).Trim()).Skip(fromrow).Take(toneum - fromrow).ToList();
 
             foreach (string tonumber in tonumbers)
@@ -353,7 +352,7 @@ namespace ZenveLia
                     // long list keeps moving without user clicks.
                     AutoClosingMessageBox.Show("پیام با موفقیت ارسال شد", "ارسال", 300);
                     Credit = new Sms().GetCredit();
-                    LblCredit.Text = "میزان اعتبار :" + Credit.ToString("#,##0") + " ریال ";
+                    Invoke(new Action(() => LblCredit.Text = "میزان اعتبار :" + Credit.ToString("#,##0") + " ریال "));
                 }
                 else
                 {
@@ -622,8 +621,8 @@ namespace ZenveLia
                     catch (Exception err)
                     {
 
-                        // A parse failure empties cart.txt and discards this save.
-                        File.WriteAllText("cart.txt", "");
+                        // A parse failure is shown; cart.txt is kept and this save is not made.
+                        MessageBox.Show(err.Message);
                     }
                 }
             }
@@ -713,8 +712,8 @@ namespace ZenveLia
         }
 
         /// <summary>
-        /// Moves both labels horizontally by how much TxtMessage has widened relative to the width
-        /// captured at load.
+        /// Moves both labels horizontally by how much TxtMessage has widened since the width last
+        /// recorded, then records the new width.
         /// </summary>
         private void FrmMain_Resize(object sender, EventArgs e)
         {
@@ -728,6 +727,7 @@ namespace ZenveLia
 
             label1.Location = new Point(label1.Location.X + widthfrom, label1.Location.Y);
             label2.Location = new Point(label2.Location.X + widthfrom, label2.Location.Y);
+            TxtMessageWidth = TxtMessage.Width;
 
         }
 
@@ -779,12 +779,14 @@ namespace ZenveLia
                 // captures share one folder.
                 Directory.CreateDirectory(@"c:\output\");
                 bmp.Save(Path.Combine(@"c:\output\", filename), System.Drawing.Imaging.ImageFormat.Png);
+                bmp.Dispose();
                 this.WindowState = FormWindowState.Normal;
                 FileName = Path.Combine(@"c:\output\", filename);
                 ShowUploadDialog();
             }
             else
             {
+                this.WindowState = FormWindowState.Normal;
                 MessageBox.Show("محدوده ای که جهت گرفت اسکرین شات لازم دارید را انتخاب نکرده اید");
             }
 
@@ -815,7 +817,9 @@ namespace ZenveLia
 
                 if (CheckMobileNumber())
                 {
-                    Thread thread = new Thread(() => SendSmsOneByOne(TxtContacts.Text.Split('\n').ToList(), TxtMessage.Text + Environment.NewLine + LblShareLink.Text));
+                    List<string> tonumbers = TxtContacts.Text.Split('\n').ToList();
+                    string message = TxtMessage.Text + Environment.NewLine + LblShareLink.Text;
+                    Thread thread = new Thread(() => SendSmsOneByOne(tonumbers, message));
                     thread.Start();              
                 }
                 else
@@ -879,8 +883,7 @@ namespace ZenveLia
             int currentLineNumber = TxtContacts.GetLineFromCharIndex(TxtContacts.SelectionStart) + 1;
             string toolTipText = $"شماره سطر: {currentLineNumber}";
 
-            ToolTip toolTip = new ToolTip();
-            toolTip.SetToolTip(TxtContacts, toolTipText);
+            myToolTip.SetToolTip(TxtContacts, toolTipText);
         }
 
         /// <summary>

@@ -166,7 +166,7 @@ namespace ZenveLia
 
         private void BtnPrevius_Click(object sender, EventArgs e)
         {
-			page++;
+			page--;
 			DisplayJson();
 			// The label is set after DisplayJson so it shows the page after clamping: a click that
 			// takes page from 1 to 0 is reset to 1, and the label reads 1.
@@ -175,7 +175,7 @@ namespace ZenveLia
 
         private void BtnNext_Click(object sender, EventArgs e)
         {
-			page--;
+			page++;
             DisplayJson();
             LblPage.Text = page.ToString();
         }

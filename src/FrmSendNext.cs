@@ -43,8 +43,13 @@ namespace ZenveLia
 			var time1 = DateTime.Now;
 			time1=time1.AddSeconds(10);
 			// Only the hour, minute and second come from time1, so the added 10 seconds can wrap:
-			// 23:59:55 becomes 00:00:05 on the picked date. ToDateTime throws for a day the month
-			// lacks, such as 7/31.
+			// 23:59:55 becomes 00:00:05 on the picked date. A day the month lacks, such as 7/31, is
+			// refused and the form stays open.
+			if ((int)NumDay.Value > pr.GetDaysInMonth((int)NumYear.Value, (int)NumMonth.Value))
+			{
+				MessageBox.Show("تاریخ انتخاب شده معتبر نیست", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			var time = pr.ToDateTime((int)NumYear.Value, (int)NumMonth.Value, (int)NumDay.Value, time1.Hour, time1.Minute,time1.Second,0);
 			Sms.Send send = new Sms.Send();
 			send.Message = Message;

@@ -243,6 +243,7 @@ namespace ZenveLia
             // and may log in by itself.
             File.WriteAllText("telegram.ini", TxtMobile.Text);
             listBox.Items.Add("Connecting & login into Telegram servers...");
+            _client?.Dispose();
             _client = new WTelegram.Client(ApiID, ApiHash);
             await DoLogin(TxtMobile.Text);
         }
@@ -257,13 +258,14 @@ namespace ZenveLia
 
         private async void BtnGetChats_Click(object sender, EventArgs e)
         {
-            if (_client.User == null)
+            if (_client?.User == null)
             {
                 MessageBox.Show("You must login first.");
                 return;
             }
 
             listBox.Items.Clear();
+            ListBoxItems.Clear();
             listBox.Enabled = false;
             listBox.Items.Add("در حال دریافت لیست چت ها");
             AllMessagesChats ??= await _client.Messages_GetAllChats();
@@ -273,8 +275,10 @@ namespace ZenveLia
             {
                 if (chat.IsActive)
                 {
-                    // The true argument adds each active chat already checked.
+                    // The true argument adds each active chat already checked. The search finds
+                    // it as "ID:title", as a group.
                     listBox.Items.Add(chat, true);
+                    ListBoxItems.Add($"{chat.ID}:{chat}");
                 }
             }
         }
@@ -285,7 +289,7 @@ namespace ZenveLia
 
         private async void BtnChannels_Click(object sender, EventArgs e)
         {
-            if (_client.User == null)
+            if (_client?.User == null)
             {
                 MessageBox.Show("You must login first.");
                 return;
@@ -293,6 +297,7 @@ namespace ZenveLia
 
             AllMessagesChats ??= await _client.Messages_GetAllChats();
             listBox.Items.Clear();
+            ListBoxItems.Clear();
             // A chat is listed only if it is both active and a channel.
             _ChatID.Clear();
             foreach (var chat in AllMessagesChats.chats.Values)
@@ -300,6 +305,7 @@ namespace ZenveLia
                 if (chat.IsActive && chat.IsChannel)
                 {
                     listBox.Items.Add(chat, true);
+                    ListBoxItems.Add($"{chat.ID}:{chat}");
                 }
             }
         }
@@ -334,8 +340,10 @@ namespace ZenveLia
         public System.Drawing.Image ByteArrayToImage(byte[] byteArray)
         {
             using (MemoryStream ms = new MemoryStream(byteArray))
+            using (System.Drawing.Image image = System.Drawing.Image.FromStream(ms))
             {
-                return System.Drawing.Image.FromStream(ms);
+                // A copy, because an image read from a stream needs that stream open.
+                return new System.Drawing.Bitmap(image);
             }
         }
 
@@ -355,7 +363,7 @@ namespace ZenveLia
             {
                 _contacts = await _client.Contacts_GetContacts();
             }
-            ListBoxItems.Clear();
+            listBox.Items.Clear();
             listBox.Enabled = true;
             // Iterates the users dictionary of the response. Each entry is shown as "id:first
             // last", so a missing last name leaves a trailing space.

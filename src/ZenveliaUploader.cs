@@ -84,8 +84,9 @@ namespace ZenveLia
             {
                 var fileName = Path.GetFileName(filePath);
                 // The remote file takes the local file's name; for example, C:\docs\a.pdf with
-                // uploadPath "shared" goes to .../files/{user}/shared/a.pdf.
-                var uploadFileUrl = $"{_serverUrl}/remote.php/dav/files/{_username}/{uploadPath}/{fileName}";
+                // uploadPath "shared" goes to .../files/{user}/shared/a.pdf; the name is escaped, so
+                // a '#' or '?' in it stays part of the path.
+                var uploadFileUrl = $"{_serverUrl}/remote.php/dav/files/{_username}/{uploadPath}/{Uri.EscapeDataString(fileName)}";
                 using (var httpClient = new HttpClient())
                 {
                     var byteArray = Encoding.UTF8.GetBytes($"{_username}:{_password}");
@@ -161,7 +162,7 @@ namespace ZenveLia
                         // Appends the file name to the share URL, as in {share
                         // url}/download/a.pdf; a reply without ocs/data makes this line throw, and
                         // the general catch turns that into null.
-                        string url = responseObject.Ocs.Data.Url + "/download/" + fileName;
+                        string url = responseObject.Ocs.Data.Url + "/download/" + Uri.EscapeDataString(fileName);
 
 
                         return url;

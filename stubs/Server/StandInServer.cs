@@ -98,7 +98,8 @@ namespace StandInServer
             var response = context.Response;
             try
             {
-                string path = context.Request.Url.AbsolutePath;
+                // The raw path, so that an escaped "#" or "?" in a file name stays in it.
+                string path = context.Request.RawUrl.Split('?')[0];
                 if (path.StartsWith("/api/"))
                 {
                     if (context.Request.Headers["apikey"] != _apiKey)

@@ -61,7 +61,7 @@ namespace ZenveLia.Tests
         }
 
         [Fact]
-        public void Cart_file_rules_restore_a_cloud_link_reset_a_broken_file_and_delete_a_card()
+        public void Cart_file_rules_restore_a_cloud_link_keep_a_broken_file_and_delete_a_card()
         {
             Stand.Reset();
             File.WriteAllText("cart.txt", "[{\"Title\":\"a\",\"Message\":\"kept\",\"Link\":\"\"},{\"Title\":\"b\",\"Message\":\"m\",\"Link\":\"https://cloud.smsvendor.example/s/x\"}]");
@@ -86,8 +86,9 @@ namespace ZenveLia.Tests
             Assert.Equal("kept", JsonConvert.DeserializeObject<FrmMain.Cart[]>(File.ReadAllText("cart.txt")).Single().Message);
 
             File.WriteAllText("cart.txt", "{not json");
-            Ui.Run(() => Ui.ShowMain().Close());
-            Assert.Equal("", File.ReadAllText("cart.txt"));
+            var broken = Ui.Run(() => Ui.ShowMain().Close());
+            Assert.Equal("{not json", File.ReadAllText("cart.txt"));
+            Assert.Single(broken);
         }
 
         [Fact]

@@ -57,7 +57,7 @@ namespace ZenveLia.Tests
             foreach (string valid in new[] { "reject", "notconfirm", "confirmed" })
                 Stand.Server.Messages.Add(new SentMessage { Id = Stand.Server.Messages.Count + 1, Text = valid, Recipients = new List<string> { "09120000001" }, Time = DateTime.Now, Valid = valid });
             string[] labels = null;
-            int nextPageRows = -1;
+            int nextPageRows = -1, previousPageRows = -1;
             var messages = Ui.Run(() =>
             {
                 var main = Ui.ShowMain();
@@ -66,15 +66,19 @@ namespace ZenveLia.Tests
                     list.Show();
                     var grid = Ui.Find<DataGridView>(list, "dataGridView1");
                     labels = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value.ToString()).ToArray();
-                    Ui.Click(list, "BtnPrevius");
+                    Ui.Click(list, "BtnNext");
                     nextPageRows = grid.RowCount;
                     Assert.Equal("2", Ui.Find<Label>(list, "LblPage").Text);
+                    Ui.Click(list, "BtnPrevius");
+                    previousPageRows = grid.RowCount;
+                    Assert.Equal("1", Ui.Find<Label>(list, "LblPage").Text);
                 }
                 main.Close();
             });
             Assert.Empty(messages);
             Assert.Equal(new[] { "تایید شده", "در انتظار تایید", "رد شده" }, labels);
             Assert.Equal(0, nextPageRows);
+            Assert.Equal(3, previousPageRows);
         }
 
         [Fact]

@@ -93,17 +93,21 @@ namespace ZenveLia.Tests
         {
             Stand.Reset();
             DateTime start = DateTime.Now;
+            bool offThread = false;
             var messages = Ui.Run(() =>
             {
                 var main = Ui.ShowMain();
+                var credit = Ui.Find<Label>(main, "LblCredit");
+                credit.TextChanged += (s, e) => offThread |= credit.InvokeRequired;
                 Ui.Find<TextBox>(main, "TxtContacts").Text = "09120000001\r\n09120000002";
                 Ui.Find<TextBox>(main, "TxtMessage").Text = "hi";
                 Ui.Click(main, "BtnSendOneByOne");
                 // The worker thread's notices close by themselves.
                 Ui.WaitFor(() => Stand.Server.Messages.Count == 2 && Application.OpenForms.Count == 1);
-                Ui.WaitFor(() => Ui.Find<Label>(main, "LblCredit").Text.Contains("999,000"));
+                Ui.WaitFor(() => credit.Text.Contains("999,000"));
                 main.Close();
             });
+            Assert.False(offThread, "the credit label was set off the UI thread");
             Assert.Single(messages);
             Assert.Equal(new[] { "09120000001", "09120000002" }, Stand.Server.Messages.Select(m => m.Recipients.Single()));
             Assert.All(Stand.Server.Messages, m => Assert.InRange(m.Time, start.AddSeconds(29), DateTime.Now.AddSeconds(31)));
@@ -126,6 +130,9 @@ namespace ZenveLia.Tests
             {
                 if (form is FrmSendNext)
                 {
+                    Ui.Find<NumericUpDown>(form, "NumMonth").Value = 7;
+                    Ui.Find<NumericUpDown>(form, "NumDay").Value = 31;
+                    Ui.Click(form, "BtnSend");
                     Ui.Find<NumericUpDown>(form, "NumYear").Value = persian.GetYear(tomorrow);
                     Ui.Find<NumericUpDown>(form, "NumMonth").Value = persian.GetMonth(tomorrow);
                     Ui.Find<NumericUpDown>(form, "NumDay").Value = persian.GetDayOfMonth(tomorrow);
@@ -135,7 +142,7 @@ namespace ZenveLia.Tests
             var sent = Stand.Server.Messages.Single();
             Assert.Equal(tomorrow, sent.Time.Date);
             Assert.Equal("later", sent.Text);
-            Assert.Equal(new[] { "پیام با موفقیت ارسال شد" }, messages);
+            Assert.Equal(new[] { "تاریخ انتخاب شده معتبر نیست", "پیام با موفقیت ارسال شد" }, messages);
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace ZenveLia.Tests
         public void Telegram_signs_in_sends_to_numbers_groups_and_contacts_and_returns_the_numbers_without_it()
         {
             Stand.Reset();
-            string[] numbers = null, groups = null, found = null;
+            string[] numbers = null, groups = null, found = null, contactItems = null;
             string contacts = null;
             var messages = Ui.Run(() =>
             {
@@ -37,6 +37,7 @@ namespace ZenveLia.Tests
                 groups = Items(form);
                 Ui.Click(form, "BtnSend");
                 Ui.Click(form, "BtnContacts");
+                contactItems = Items(form);
                 Ui.Find<TextBox>(form, "TxtSearch").Text = "reza";
                 found = Items(form);
                 var selectAll = Ui.Find<CheckBox>(form, "CheckBoxSelectAll");
@@ -49,6 +50,7 @@ namespace ZenveLia.Tests
             });
             Assert.Equal(new[] { "+989121111111", "+989122222222" }, numbers);
             Assert.Equal(new[] { "5001:Customers" }, groups);
+            Assert.Equal(new[] { "1001:Sara Ahmadi", "1002:Reza Karimi" }, contactItems);
             Assert.Equal(new[] { "1002:Reza Karimi" }, found);
             var sent = File.ReadAllLines("telegram-sent.txt").Select(l => l.Split('\t')).ToArray();
             Assert.Equal(new[] { "1001", "1002", "5001", "1002" }, sent.Select(l => l[0]));

@@ -38,6 +38,21 @@ namespace ZenveLia.Tests
             Assert.EndsWith("/download/a.pdf", link);
             using (var client = new WebClient())
                 Assert.Equal(File.ReadAllBytes(file), client.DownloadData(link));
+
+            // A name from the command line or a screenshot is not checked, and '#' stays in it.
+            string hash = Path.Combine(Stand.Dir, "a#1.pdf");
+            File.WriteAllText(hash, "x");
+            string hashLink = null;
+            Ui.Run(() =>
+            {
+                using (var upload = new FrmUploadFile(hash))
+                {
+                    upload.ShowDialog();
+                    hashLink = upload.ShareLink;
+                }
+            });
+            Assert.EndsWith("/download/a%231.pdf", hashLink);
+            Assert.Equal("x", Stand.Get(hashLink));
         }
 
         [Fact]
