@@ -23,8 +23,8 @@ namespace ZenveLia
             this.dataGridView1.Rows.Clear();
             foreach (var message in deliveries)
             {
-                // Codes -1 through 4 each set their own text, any other code an empty one, and int.Parse
-                // throws if status is not an integer.
+                // Codes -1 through 4 each set their own text, any other code an empty one, and
+                // int.Parse throws if status is not an integer.
                 switch (int.Parse(message.status))
                 {
                     
