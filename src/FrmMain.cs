@@ -352,7 +352,9 @@ namespace ZenveLia
                     // long list keeps moving without user clicks.
                     AutoClosingMessageBox.Show("پیام با موفقیت ارسال شد", "ارسال", 300);
                     Credit = new Sms().GetCredit();
-                    Invoke(new Action(() => LblCredit.Text = "میزان اعتبار :" + Credit.ToString("#,##0") + " ریال "));
+                    // The window may have been closed meanwhile; the remaining numbers are still sent.
+                    if (IsHandleCreated)
+                        Invoke(new Action(() => LblCredit.Text = "میزان اعتبار :" + Credit.ToString("#,##0") + " ریال "));
                 }
                 else
                 {
