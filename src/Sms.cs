@@ -219,7 +219,7 @@ namespace ZenveLia
                 var response = client.Execute(request);
 
 
-                var yournameslist = new List<Item>();
+                var phoneBooks = new List<Item>();
                 try
                 {
                     File.AppendAllText("cloud.log", Environment.NewLine + "GetPhoneBooks:" + response.Content);
@@ -233,9 +233,9 @@ namespace ZenveLia
                         int id = (int)item["id"];
                         string title = (string)item["title"];
 
-                        yournameslist.Add(new Item { Id = id, Title = title });
+                        phoneBooks.Add(new Item { Id = id, Title = title });
                     }
-                    return yournameslist;
+                    return phoneBooks;
                 }
                 catch (Exception ex)
                 {
@@ -253,7 +253,7 @@ namespace ZenveLia
             }
         }
         #endregion
-        #region CreatePhoneBook
+        #region PhoneBook
         /// <summary>
         /// Id and title of a phone-book group; no method in this class uses it.
         /// </summary>
@@ -293,15 +293,15 @@ namespace ZenveLia
                         // The whole reply is bound to SendLists, then each Datum is reduced to
                         // SendListData; a reply with no data array makes the loop throw, and the
                         // method returns null.
-                        var MyClass = JsonConvert.DeserializeObject<SendLists>(response.Content);
-                        foreach (var item in MyClass.data)
+                        var sendLists = JsonConvert.DeserializeObject<SendLists>(response.Content);
+                        foreach (var item in sendLists.data)
                         {
-                            SendListData a = new SendListData();
-                            a.valid = item.valid;
-                            a.message = item.message;
-                            a.message_id = item.message_id;
-                            a.time = item.time;
-                            returnlist.Add(a);
+                            SendListData sendListData = new SendListData();
+                            sendListData.valid = item.valid;
+                            sendListData.message = item.message;
+                            sendListData.message_id = item.message_id;
+                            sendListData.time = item.time;
+                            returnlist.Add(sendListData);
                         }
 
                        
@@ -357,15 +357,15 @@ namespace ZenveLia
                         var parsedObject = JObject.Parse(response.Content);
                         // Expects data.deliveries to be an array; a missing key throws and is
                         // handled by the sentinel branch below.
-                        var MyClass = JArray.Parse(parsedObject["data"]["deliveries"].ToString());
+                        var deliveries = JArray.Parse(parsedObject["data"]["deliveries"].ToString());
                         List<Delivery> returnlist = new List<Delivery>();
-                        foreach (JObject item in MyClass)
+                        foreach (JObject item in deliveries)
                         {
-                            var MyItem = new Delivery();
-                            MyItem.status = (string)item["status"];
-                            MyItem.message = (string)item["message"];
-                            MyItem.recipient = (string)item["recipient"];
-                            returnlist.Add(MyItem);
+                            var delivery = new Delivery();
+                            delivery.status = (string)item["status"];
+                            delivery.message = (string)item["message"];
+                            delivery.recipient = (string)item["recipient"];
+                            returnlist.Add(delivery);
                         }
 
 
@@ -377,10 +377,10 @@ namespace ZenveLia
                         // message "ok" rather than null, which keeps it distinct from an HTTP
                         // failure, which returns null.
                         List<Delivery> returnlist = new List<Delivery>();
-                        Delivery D = new Delivery();
-                        D.status = "-1";
-                        D.message = "ok";
-                        returnlist.Add(D);
+                        Delivery delivery = new Delivery();
+                        delivery.status = "-1";
+                        delivery.message = "ok";
+                        returnlist.Add(delivery);
                         return returnlist;
                     }
 
@@ -417,7 +417,7 @@ namespace ZenveLia
                 var response = client.Execute(request);
 
 
-                var yournameslist = new List<string>();
+                var numbers = new List<string>();
                 if (response.IsSuccessful == true)
                 {
                     try
@@ -429,9 +429,9 @@ namespace ZenveLia
                         {
                             string number = (string)item["number"];
 
-                            yournameslist.Add(number);
+                            numbers.Add(number);
                         }
-                        return yournameslist;
+                        return numbers;
                     }
                     catch (Exception ex)
                     {
@@ -487,7 +487,7 @@ namespace ZenveLia
                 request.AddHeader("Content-Type", "application/json");
                 // The endpoint takes a recipients array; here it always holds exactly one entry
                 // with an empty name.
-                var ReciveData = new
+                var body = new
                 {
                     recipients = new[]
                      {
@@ -497,7 +497,7 @@ namespace ZenveLia
                             },
 
                 };
-                request.AddJsonBody(ReciveData);
+                request.AddJsonBody(body);
 
                 var response = client.Execute(request);
                 File.AppendAllText("cloud.log", Environment.NewLine + "AddNumbersToBookList:" + response.Content);
@@ -555,14 +555,12 @@ namespace ZenveLia
         /// </summary>
         public long GetCredit()
         {
-            var endpointurl = $"/api/v1/sms/accounting/credit/show";
-
-            string Apikey = SmsSetting._Apikey;
+            var endpointurl = "/api/v1/sms/accounting/credit/show";
 
             var client = new RestClient(SmsSetting._BaseUrl);
             var request = new RestRequest(endpointurl, Method.GET);
             request.AddHeader("accept", "application/json");
-            request.AddHeader("apikey", Apikey);
+            request.AddHeader("apikey", SmsSetting._Apikey);
             var response = client.Execute(request);
             File.AppendAllText("cloud.log", Environment.NewLine + "GetCredit:" + response.Content);
             long Credit;
