@@ -93,11 +93,11 @@ namespace ZenveLia
         }
 
         /// <summary>
-        /// Reads the template list from cart.txt. When LastCart is true, it also restores the last
-        /// entry into the form. If the file is missing, a one-item list holding an empty Cart is
-        /// returned. If deserialization yields null, null is returned.
+        /// Reads the template list from cart.txt. When restoreLast is true, it also restores the
+        /// last entry into the form. If the file is missing, a one-item list holding an empty Cart
+        /// is returned. If deserialization yields null, null is returned.
         /// </summary>
-        private List<Cart>? LoadCart(bool LastCart=true)
+        private List<Cart>? LoadCart(bool restoreLast=true)
         {
             List<Cart> objCart = new List<Cart> { new Cart() };
 
@@ -114,25 +114,25 @@ namespace ZenveLia
 
                         if (objCart != null)
                         {
-                            if (LastCart)
+                            if (restoreLast)
                             {
-                                Cart? LastCarts = objCart.LastOrDefault();
+                                Cart? lastCart = objCart.LastOrDefault();
                                 // A restored entry fills only one field: the message text when its
                                 // link lacks the fixed host prefix, otherwise only the link label.
-                                if (LastCarts != null && LastCarts.Link!=null)
+                                if (lastCart != null && lastCart.Link!=null)
                                 {
-                                    if (!LastCarts.Link.Contains("https://cloud.smsvendor.example"))
+                                    if (!lastCart.Link.Contains("https://cloud.smsvendor.example"))
                                     {
-                                        TxtMessage.Text = LastCarts.Message;
+                                        TxtMessage.Text = lastCart.Message;
                                     }
                                     else
                                     {
-                                        LblShareLink.Text = LastCarts.Link;
+                                        LblShareLink.Text = lastCart.Link;
                                     }
 
                                     // Remembered so that the next save prompt is prefilled with
                                     // this title and overwrites the same entry.
-                                    CartTitle = LastCarts.Title == null ? string.Empty : LastCarts.Title;
+                                    CartTitle = lastCart.Title == null ? string.Empty : lastCart.Title;
                                 }
                             }
                         }
@@ -198,11 +198,11 @@ namespace ZenveLia
         private void MyButton_MouseHover(object sender, EventArgs e)
         {
 
-            Button Button = sender as Button; ;
+            Button button = sender as Button;
 
-            Point pos = new Point(Button.Width/2,Button.Height/2);
+            Point pos = new Point(button.Width/2,button.Height/2);
 
-            myToolTip.Show("اینجا کلیک کنید!", Button, pos);
+            myToolTip.Show("اینجا کلیک کنید!", button, pos);
 
         }
 
@@ -287,10 +287,10 @@ namespace ZenveLia
         public void SendSms(List<string> tonumber, string message)
         {
             int fromrow = int.Parse(TxtFromRow.Text) - 1;
-            int toneum = int.Parse(TxtToRow.Text);
+            int torow = int.Parse(TxtToRow.Text);
             // Line breaks and surrounding spaces are stripped because the contact text is split
             // only on '\n', leaving '\r' on each entry.
-            tonumber = tonumber.Select(s => s.Replace("\n", string.Empty).Replace("\r", string.Empty).Trim()).Skip(fromrow).Take(toneum - fromrow).ToList();
+            tonumber = tonumber.Select(s => s.Replace("\n", string.Empty).Replace("\r", string.Empty).Trim()).Skip(fromrow).Take(torow - fromrow).ToList();
 
 
             Sms.Send send = new Sms.Send()
@@ -327,8 +327,8 @@ namespace ZenveLia
         public void SendSmsOneByOne(List<string> tonumbers, string message)
         {
             int fromrow = int.Parse((string)Invoke(new Func<string>(() => TxtFromRow.Text))) - 1;
-            int toneum = int.Parse((string)Invoke(new Func<string>(() => TxtToRow.Text)));
-            tonumbers = tonumbers.Select(s => s.Replace("\n", string.Empty).Replace("\r", string.Empty).Trim()).Skip(fromrow).Take(toneum - fromrow).ToList();
+            int torow = int.Parse((string)Invoke(new Func<string>(() => TxtToRow.Text)));
+            tonumbers = tonumbers.Select(s => s.Replace("\n", string.Empty).Replace("\r", string.Empty).Trim()).Skip(fromrow).Take(torow - fromrow).ToList();
 
             foreach (string tonumber in tonumbers)
             {
@@ -377,14 +377,13 @@ namespace ZenveLia
         private bool CheckMobileNumber()
         {
 
-            string[] myList = TxtContacts.Text.Split('\n');
-            StringBuilder errors = new System.Text.StringBuilder();
+            string[] entries = TxtContacts.Text.Split('\n');
             string mobile_pattern = @"^(09|\+989)\d{9}$";
 
             // Only truly empty segments are dropped here. A segment that holds only '\r' is kept,
             // fails the pattern after trimming, and is counted as removed.
-            string[] PhoneNumbers = myList.Where(item => !string.IsNullOrEmpty(item)).ToArray();
-            var myList2 = PhoneNumbers.ToList();
+            string[] PhoneNumbers = entries.Where(item => !string.IsNullOrEmpty(item)).ToArray();
+            var validNumbers = PhoneNumbers.ToList();
 
             int deleted = 0;
             foreach (string PhoneNumber in PhoneNumbers)
@@ -394,9 +393,9 @@ namespace ZenveLia
                     deleted++;
                     // IndexOf removes the first identical entry, so each invalid duplicate is
                     // removed once per occurrence as the loop visits it.
-                    int idx = myList2.IndexOf(PhoneNumber);
+                    int idx = validNumbers.IndexOf(PhoneNumber);
                     if (idx != -1)
-                        myList2.RemoveAt(idx);
+                        validNumbers.RemoveAt(idx);
                 }
             }
             if (deleted>0)
@@ -405,10 +404,10 @@ namespace ZenveLia
             }
 
             // Rewriting the text raises TxtContacts_TextChanged, which refreshes the count label.
-            TxtContacts.Text = string.Join(Environment.NewLine, myList2.ToArray());
+            TxtContacts.Text = string.Join(Environment.NewLine, validNumbers.ToArray());
 
 
-            return myList2.Count >= 1;
+            return validNumbers.Count >= 1;
         }
         /// <summary>
         /// Batch send. The message text is required, numbers are validated, and the link label text
@@ -518,18 +517,18 @@ namespace ZenveLia
 
         private void BtnBookList_MouseHover(object sender, EventArgs e)
         {
-            Button Button = sender as Button; ;
+            Button button = sender as Button;
 
-            System.Drawing.Point pos = new System.Drawing.Point(Button.Width / 2, Button.Height / 2);
-            myToolTip.Show("با کلیک روی این گزینه لیست تمامی گروه های دفترچه تلفن نمایش داده میشود \n که با کلیک روی هر کدام میتوانید \n شماره های آنرا به لیست گیرندگان اضافه کنید", Button, pos);
+            Point pos = new Point(button.Width / 2, button.Height / 2);
+            myToolTip.Show("با کلیک روی این گزینه لیست تمامی گروه های دفترچه تلفن نمایش داده میشود \n که با کلیک روی هر کدام میتوانید \n شماره های آنرا به لیست گیرندگان اضافه کنید", button, pos);
         }
 
         private void BtnAddToBookList_MouseHover(object sender, EventArgs e)
         {
-            Button Button = sender as Button; ;
+            Button button = sender as Button;
 
-            System.Drawing.Point pos = new System.Drawing.Point(Button.Width / 2, Button.Height / 2);
-            myToolTip.Show("با کلیک روی این گزینه لیست تمامی گروه های دفترچه تلفن نمایش داده میشود\n که با کلیک روی هر کدام میتوانید\n شماره های  گیرندگان  را به گروه دفترچه تلفن اضافه کنید", Button, pos);
+            Point pos = new Point(button.Width / 2, button.Height / 2);
+            myToolTip.Show("با کلیک روی این گزینه لیست تمامی گروه های دفترچه تلفن نمایش داده میشود\n که با کلیک روی هر کدام میتوانید\n شماره های  گیرندگان  را به گروه دفترچه تلفن اضافه کنید", button, pos);
         }
 
         /// <summary>
@@ -553,10 +552,9 @@ namespace ZenveLia
         {
             if (File.Exists("cart.txt"))
             {
-                InputBox inBox = new InputBox();
-                string Title = CartTitle; ;
+                string Title = CartTitle;
 
-                if (global::ZenveLia.InputBox.Show("عنوان کارت ویزیت", "عنوانی که میخواهیم برای این کارت ویزیت ثبت کنید را وارد کنید", ref Title) == DialogResult.OK)
+                if (InputBox.Show("عنوان کارت ویزیت", "عنوانی که میخواهیم برای این کارت ویزیت ثبت کنید را وارد کنید", ref Title) == DialogResult.OK)
                 {
                     string text = File.ReadAllText("cart.txt");
 
@@ -568,15 +566,15 @@ namespace ZenveLia
 
                             if (objCart != null)
                             {
-                                var lastItem = objCart.FindIndex(x => x.Title == Title);
+                                var index = objCart.FindIndex(x => x.Title == Title);
 
-                                if (lastItem != -1)
+                                if (index != -1)
                                 {
 
 
-                                    objCart[lastItem].Title = Title;
-                                    objCart[lastItem].Message = TxtMessage.Text;
-                                    objCart[lastItem].Link = LblShareLink.Text;
+                                    objCart[index].Title = Title;
+                                    objCart[index].Message = TxtMessage.Text;
+                                    objCart[index].Link = LblShareLink.Text;
 
                                 }
                                 else
@@ -633,10 +631,9 @@ namespace ZenveLia
 
                 // No file yet: the prompt starts with an empty title and a one-entry file is
                 // created.
-                InputBox inBox = new InputBox();
                 string Title = "";
 
-                if (global::ZenveLia.InputBox.Show("عنوان کارت ویزیت", "عنوانی که میخواهیم برای این کارت ویزیت ثبت کنید را وارد کنید", ref Title) == DialogResult.OK)
+                if (InputBox.Show("عنوان کارت ویزیت", "عنوانی که میخواهیم برای این کارت ویزیت ثبت کنید را وارد کنید", ref Title) == DialogResult.OK)
                 {
                     var objCart = new List<Cart>();
                     Cart item = new Cart();
@@ -680,10 +677,10 @@ namespace ZenveLia
             if (CheckMobileNumber())
             {
                 int fromrow = int.Parse(TxtFromRow.Text) - 1;
-                int toneum = int.Parse(TxtToRow.Text);
+                int torow = int.Parse(TxtToRow.Text);
                 var tonumber = TxtContacts.Text.Split('\n').ToList();
 
-                tonumber = tonumber.Select(s => s.Replace("\n", string.Empty).Replace("\r", string.Empty).Trim()).Skip(fromrow).Take(toneum - fromrow).ToList();
+                tonumber = tonumber.Select(s => s.Replace("\n", string.Empty).Replace("\r", string.Empty).Trim()).Skip(fromrow).Take(torow - fromrow).ToList();
                 FrmSendNext frm = new FrmSendNext(TxtMessage.Text, tonumber); frm.ShowDialog();
             }
         }
@@ -701,10 +698,10 @@ namespace ZenveLia
         /// </summary>
         private void TxtMessage_TextChanged(object sender, EventArgs e)
         {
-            double lenguth = TxtMessage.TextLength + Environment.NewLine.Length + LblShareLink.Text.Length;
-            double count = Math.Ceiling(lenguth / 65);
-            LblTxtLength.Text = "طول پیام:(" + count.ToString() + ")" + (count * 65 - lenguth).ToString() + "  کارکتر مانده تا پیام بعدی ";
-            LblTxtLength.Text = "طول پیام: (" + count.ToString() + " پیامک ) " + (count * 65 - lenguth).ToString() + "  کارکتر مانده تا پیام بعدی ";
+            double length = TxtMessage.TextLength + Environment.NewLine.Length + LblShareLink.Text.Length;
+            double count = Math.Ceiling(length / 65);
+            LblTxtLength.Text = "طول پیام:(" + count.ToString() + ")" + (count * 65 - length).ToString() + "  کارکتر مانده تا پیام بعدی ";
+            LblTxtLength.Text = "طول پیام: (" + count.ToString() + " پیامک ) " + (count * 65 - length).ToString() + "  کارکتر مانده تا پیام بعدی ";
             // Colours fixed character ranges of the label: the first 9 characters black, the next
             // 12 red.
             LblTxtLength.Select(0, 9);
@@ -720,8 +717,6 @@ namespace ZenveLia
         private void FrmMain_Resize(object sender, EventArgs e)
         {
             int widthfrom = TxtMessage.Width - TxtMessageWidth;
-
-            int heightfrom = TxtMessage.Height - TxtMessageHeight;
 
 
 
@@ -858,11 +853,11 @@ namespace ZenveLia
                     if (frmCart.ShowDialog()==DialogResult.OK)
                     {
 
-                        FrmCart.Cart carts = frmCart.CartSelect;
+                        FrmCart.Cart cart = frmCart.CartSelect;
 
-                        TxtMessage.Text = carts.Message;
-                        LblShareLink.Text = carts.Link;
-                        CartTitle = carts.Title == null ? string.Empty : carts.Title;
+                        TxtMessage.Text = cart.Message;
+                        LblShareLink.Text = cart.Link;
+                        CartTitle = cart.Title == null ? string.Empty : cart.Title;
 
                     }
                 }
@@ -966,8 +961,8 @@ namespace ZenveLia
 
 
                     int fromrow = int.Parse(TxtFromRow.Text) - 1;
-                    int toneum = int.Parse(TxtToRow.Text);
-                    var tonumbers = TxtContacts.Text.Split('\n').ToList(); tonumbers = tonumbers.Select(s => s.Replace("\n", string.Empty).Replace("\r", string.Empty).Trim()).Skip(fromrow).Take(toneum - fromrow).ToList();
+                    int torow = int.Parse(TxtToRow.Text);
+                    var tonumbers = TxtContacts.Text.Split('\n').ToList(); tonumbers = tonumbers.Select(s => s.Replace("\n", string.Empty).Replace("\r", string.Empty).Trim()).Skip(fromrow).Take(torow - fromrow).ToList();
 
                     // The limit applies to the selected range, not the whole list: From=1, To=41
                     // gives 41 numbers and is rejected.
@@ -1032,10 +1027,9 @@ namespace ZenveLia
         /// </summary>
         private void BtnAddLink_Click(object sender, EventArgs e)
         {
-            InputBox inBox = new InputBox();
             string Title = "";
 
-            global::ZenveLia.InputBox.Show("لینکی که میخواهیم به انتهای پیامک اضافه شود وارد کنید", "افزودن لینک", ref Title);
+            InputBox.Show("لینکی که میخواهیم به انتهای پیامک اضافه شود وارد کنید", "افزودن لینک", ref Title);
             LblShareLink.Text = Title;
         }
     }
