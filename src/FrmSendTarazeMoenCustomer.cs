@@ -20,7 +20,6 @@ namespace ZenveLia
 			string xmlFilePath = @"c:\output\output.xml";
 			if (File.Exists(xmlFilePath))
 			{
-				Sms sms = new Sms();
 				XmlDocument doc = new XmlDocument();
 				// With no resolver, DTDs and external entities the file refers to are not fetched.
 				doc.XmlResolver = null;
@@ -29,11 +28,11 @@ namespace ZenveLia
 				foreach (XmlNode smsNode in smsNodes)
 				{
 					string customerName = smsNode.SelectSingleNode("customername")?.InnerText;
-					string mobile = smsNode.SelectSingleNode("rbed")?.InnerText;
-					string bed = smsNode.SelectSingleNode("customermobil")?.InnerText;
+					string mobile = smsNode.SelectSingleNode("customermobil")?.InnerText;
+					string bed = smsNode.SelectSingleNode("rbed")?.InnerText;
 					// The second column gets the customermobil text and the third gets the rbed
 					// text, and BtnSend_Click reads them back by the same positions.
-					ListView1.Items.Add(new ListViewItem(new[] { customerName, bed, mobile }));
+					ListView1.Items.Add(new ListViewItem(new[] { customerName, mobile, bed }));
 				}
 			}
 			else
