@@ -7,7 +7,6 @@
  * with the result, and page is the only state that loading and paging share.
  */
 using System;
-using System;
 using System.Net.Http;
 using System.Globalization;
 using Newtonsoft.Json;
@@ -43,7 +42,6 @@ namespace ZenveLia
 			var btnseen= new DataGridViewButtonColumn { HeaderText = "مشاهده" };
             btnseen.Text= "مشاهده";
             btnseen.UseColumnTextForButtonValue= true;
-				;
 			dataGridView1.Columns.Add(btnseen);
             
 			dataGridView1.CellClick += new DataGridViewCellEventHandler(DataGridView1_CellClick);
@@ -116,14 +114,14 @@ namespace ZenveLia
 			// Column 4 is the button column, and RowIndex -1 is the header row, which is ignored.
 			if (e.ColumnIndex == 4 && e.RowIndex >= 0)
 			{
-				string jsonString = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString();
+				string messageId = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString();
 
-				var msg_id=new Sms().DeliveryCheck(jsonString);
+				var deliveries=new Sms().DeliveryCheck(messageId);
 				
 				// Cell 3 holds the translated status label, and that label is what FrmDelivery
 				// receives as its message.
 				var message=dataGridView1.Rows[e.RowIndex].Cells[3].Value.ToString();
-				new FrmDelivery(msg_id, message).ShowDialog();
+				new FrmDelivery(deliveries, message).ShowDialog();
             }
 		}
 

@@ -59,7 +59,7 @@ namespace ZenveLia
                 InitializeComponent();
                 // Replaces the library's log callback with a no-op, so WTelegram writes no log
                 // output.
-                WTelegram.Helpers.Log = (l, s) => {; };
+                WTelegram.Helpers.Log = (l, s) => { };
                 listBox.Enabled = false;
                 Recipient = recipient;
                 TxtMessage.Text = message;
@@ -487,7 +487,7 @@ namespace ZenveLia
             var txt = TxtSearch.Text.ToLower();
             foreach (var item in ListBoxItems)
             {
-                if (item.ToString().ToLower().Contains(txt))
+                if (item.ToLower().Contains(txt))
                 {
                     listBox.Items.Add(item);
                 }
