@@ -17,8 +17,7 @@ namespace ZenveLia
         public static async Task<HttpResponseMessage> ProbeAsync(this HttpClient client, string requestUri)
         {
             var request = new HttpRequestMessage(HttpMethod.Head, requestUri);
-            var response = await client.SendAsync(request);
-            return response;
+            return await client.SendAsync(request);
         }
 
         /// <summary>
@@ -27,8 +26,7 @@ namespace ZenveLia
         public static async Task<HttpResponseMessage> MakeCollectionAsync(this HttpClient client, string requestUri)
         {
             var request = new HttpRequestMessage(new HttpMethod("MKCOL"), requestUri);
-            var response = await client.SendAsync(request);
-            return response;
+            return await client.SendAsync(request);
         }
     }
 }

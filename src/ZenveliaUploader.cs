@@ -101,8 +101,7 @@ namespace ZenveLia
                         {
                             // The share is created only after the PUT succeeds, and its result,
                             // which may be null, is returned unchanged.
-                            var shareLink = await CreateShareLinkAsync(uploadPath, fileName);
-                            return shareLink;
+                            return await CreateShareLinkAsync(uploadPath, fileName);
 
                         }
                         else
@@ -162,10 +161,7 @@ namespace ZenveLia
                         // Appends the file name to the share URL, as in {share
                         // url}/download/a.pdf; a reply without ocs/data makes this line throw, and
                         // the general catch turns that into null.
-                        string url = responseObject.Ocs.Data.Url + "/download/" + Uri.EscapeDataString(fileName);
-
-
-                        return url;
+                        return responseObject.Ocs.Data.Url + "/download/" + Uri.EscapeDataString(fileName);
                     }
                     else
                     {
